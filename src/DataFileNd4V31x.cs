@@ -1,0 +1,57 @@
+using Lorvolin.Bus.AdminConsole.AcFileIO;
+using System;
+using AcCommon;
+
+namespace Lorvolin.Bus.AdminConsole.AcFileIO
+{
+    public class DataFileNd4V31x : DataFileNd4V30x
+    {
+        
+        protected unsafe override int ValidSetupFileBin(byte* pFileBuf, int dwFileLen)
+        {
+            int ret = Const.NC_OK;
+            // The word is read before any length check, so the buffer must hold at least 6 bytes.
+            ushort wTmp = *(ushort*)(pFileBuf + 4);
+            // This swaps the two bytes: stored bytes 0x12, 0x34 read as 0x3412 and are checked as
+            // 0x1234.
+            ret = this.CheckVerBin(Convert.ToUInt16(((UInt16)((wTmp << 8) & 0xFF00)) | (wTmp >> 8)));
+            if (Const.NC_OK != ret)
+            {
+                return ret;
+            }
+            // This runs only after the version passes, so a file failing both checks reports 3028.
+            ret = this.CheckSizeBin(dwFileLen);
+            if (Const.NC_OK != ret)
+            {
+                return ret;
+            }
+            return Const.NC_OK;
+        }
+        protected override int CheckVerBin(ushort fileVersion)
+        {
+            if ((fileVersion != 65531)
+                && (fileVersion != 65532)
+                && (Const.NC_OK != base.CheckVerBin(fileVersion)))
+            {
+                return 3028;//ERR_FILE_NOT_DISP_VER  
+            }
+            return Const.NC_OK;
+        }
+
+        protected override int CheckSizeBin(int len)
+        {
+            if ((len != 96160)
+                && (len != 93820) 
+                && (Const.NC_OK != base.CheckSizeBin(len)))
+            {
+                return 3026;//ERR_FILE_NOT_CORRECT_SIZE 
+            }
+            return Const.NC_OK;
+        }
+
+        protected override uint GetSoftwareVersion()
+        {
+            return 0x33303030;
+        }
+    }
+}

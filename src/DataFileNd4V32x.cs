@@ -1,0 +1,58 @@
+using Lorvolin.Bus.AdminConsole.AcFileIO;
+using System;
+using AcCommon;
+
+namespace Lorvolin.Bus.AdminConsole.AcFileIO
+{
+    public class DataFileNd4V32x : DataFileNd4V31x
+    {
+        protected unsafe override int ValidSetupFileBin(byte* pFileBuf, int dwFileLen)
+        {
+            int ret = Const.NC_OK;
+            ushort wTmp = *(ushort*)(pFileBuf + 4);
+            ret = this.CheckVerBin(Convert.ToUInt16(((UInt16)((wTmp << 8) & 0xFF00)) | (wTmp >> 8)));
+            if (Const.NC_OK != ret)
+            {
+                return ret;
+            }
+            ret = this.CheckSizeBin(dwFileLen);
+            if (Const.NC_OK != ret)
+            {
+                return ret;
+            }
+            return Const.NC_OK;
+        }
+
+        /// <summary>
+        /// The base is called only for codes other than 65530, so each generation also accepts
+        /// every earlier generation's codes.
+        /// </summary>
+        protected override int CheckVerBin(ushort fileVersion)
+        {
+            if (fileVersion != 65530
+                && (Const.NC_OK != base.CheckVerBin(fileVersion)))
+            {
+                return 3028;//ERR_FILE_NOT_DISP_VER  
+            }
+            return Const.NC_OK;
+
+
+        }
+
+        protected override int CheckSizeBin(int len)
+        {
+            // Sizes chain the same way: 96424 here, or any size an earlier generation allows.
+            if (len != 96424 && (Const.NC_OK != base.CheckSizeBin(len)))
+            {
+                return 3026;//ERR_FILE_NOT_CORRECT_SIZE 
+            }
+            return Const.NC_OK;
+        }
+
+        protected override uint GetSoftwareVersion()
+        {
+            // Unchanged from the parent; every generation reports this code.
+            return 0x33303030;
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using Lorvolin.Bus.AdminConsole.AcFileIO;
+using System;
+using AcCommon;
+
+namespace Lorvolin.Bus.AdminConsole.AcFileIO
+{
+	public class DataFileNd4V33x : DataFileNd4V32x
+	{
+		protected unsafe override int ValidSetupFileBin(byte* pFileBuf, int dwFileLen)
+		{
+			int ret = Const.NC_OK;
+			ushort wTmp = *(ushort*)(pFileBuf + 4);
+			ret = this.CheckVerBin(Convert.ToUInt16(((UInt16)((wTmp << 8) & 0xFF00)) | (wTmp >> 8)));
+			if (Const.NC_OK != ret)
+			{
+				return ret;
+			}
+			ret = this.CheckSizeBin(dwFileLen);
+			if (Const.NC_OK != ret)
+			{
+				return ret;
+			}
+			return Const.NC_OK;
+		}
+
+		/// <summary>
+		/// This accepts 65528 plus everything DataFileNd4V32x accepts, including 65530, 65531 and
+		/// 65532.
+		/// </summary>
+		protected override int CheckVerBin(ushort fileVersion)
+		{
+			if (fileVersion != 65528
+				&& (Const.NC_OK != base.CheckVerBin(fileVersion)))
+			{
+				return 3028;//ERR_FILE_NOT_DISP_VER  
+			}
+			return Const.NC_OK;
+
+
+		}
+
+		protected override int CheckSizeBin(int len)
+		{
+			// 97776 is new here; the other accepted sizes come from the parent chain.
+			if (len != 97776 && (Const.NC_OK != base.CheckSizeBin(len)))
+			{
+				return 3026;//ERR_FILE_NOT_CORRECT_SIZE 
+			}
+			return Const.NC_OK;
+		}
+
+		protected override uint GetSoftwareVersion()
+		{
+			return 0x33303030;
+		}
+    }
+}
