@@ -319,4 +319,25 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO {
         Max = 2
     }
     #endregion
+
+    // =============================================================================
+    /// <summary>
+    /// Base of the setup-file handlers. Nothing is known of a file at this level, so each check
+    /// answers an error until a handler overrides it.
+    /// </summary>
+    // =============================================================================
+    public class DataFileCtrl {
+
+        protected virtual unsafe int ValidSetupFileBin(byte* pFileBuf, int dwFileLen) {
+            return (int)eErrDetails.ErrNotSupport;
+        }
+
+        protected virtual int CheckVerBin(ushort fileVersion) {
+            return (int)eErrDetails.ErrCheckVersion;
+        }
+
+        protected virtual int CheckSizeBin(int len) {
+            return (int)eErrDetails.ErrFileSize;
+        }
+    }
 }
