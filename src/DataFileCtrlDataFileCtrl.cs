@@ -1,3 +1,4 @@
+using System.IO;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.AcFileIO {
@@ -327,6 +328,25 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO {
     /// </summary>
     // =============================================================================
     public class DataFileCtrl {
+
+        // =========================================================================
+        //  Confirm the existence of the specified path and file.
+        public virtual unsafe int IsValidSetupFile(string fileName) {
+            if (!Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(fileName)))) {
+                return (int)eErrDetails.ErrPathNotFound;
+            }
+            if (!File.Exists(fileName)) {
+                return (int)eErrDetails.ErrFileNotFound;
+            }
+            // The handlers read the words at offsets 4 and 6 without checking the length first.
+            byte[] fileBuf = File.ReadAllBytes(fileName);
+            if (fileBuf.Length < 8) {
+                return (int)eErrDetails.ErrFileSize;
+            }
+            fixed (byte* pFileBuf = fileBuf) {
+                return ValidSetupFileBin(pFileBuf, fileBuf.Length);
+            }
+        }
 
         protected virtual unsafe int ValidSetupFileBin(byte* pFileBuf, int dwFileLen) {
             return (int)eErrDetails.ErrNotSupport;

@@ -20,15 +20,6 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // none
         }
 
-        // =========================================================================
-        //  Confirm the existence of the specified path and file.
-        public virtual int IsValidSetupFile(string fileName)
-        {
-            // The fixed return is not one of the status codes the rest of these files use, so this
-            // base class never reports a file as valid.
-            return (197069753);
-        }
-
         protected virtual unsafe int LoadBin(string fileName, SADeviceProperty deviceProperty)
         {
 
