@@ -39,7 +39,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             }
             else
             {
-                return (3028);
+                return (3026);
             }
         }
 

@@ -24,12 +24,13 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		}
 
 		/// <summary>
-		/// This accepts 65528 plus everything DataFileNd4V32x accepts, including 65530, 65531 and
-		/// 65532.
+		/// This accepts 65529 and 65528 plus everything DataFileNd4V32x accepts, including 65530,
+		/// 65531 and 65532.
 		/// </summary>
 		protected override int CheckVerBin(ushort fileVersion)
 		{
 			if (fileVersion != 65528
+				&& fileVersion != 65529
 				&& (Const.NC_OK != base.CheckVerBin(fileVersion)))
 			{
 				return 3028;//ERR_FILE_NOT_DISP_VER  

@@ -38,7 +38,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO.Tests {
 
         [Theory]
         [InlineData(113512, false, 3028)] // no marker
-        [InlineData(113511, true, 3028)]  // the length is checked as part of the version
+        [InlineData(113511, true, 3026)]  // one byte short
         public void Gxd400V10xChecksMarkerAndLength(int len, bool marker, int expected) {
             DataFileCtrl dataFile = new DataFileGxd400V10x();
             Assert.Equal(expected, dataFile.IsValidSetupFile(Write(len, 0, marker)));
@@ -70,6 +70,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO.Tests {
         [InlineData(typeof(DataFileNd4V32x), 65530, 97776, 3026)]
         [InlineData(typeof(DataFileNd4V33x), 65528, 97776, 3000)]
         [InlineData(typeof(DataFileNd4V33x), 65533, 96160, 3000)]
+        [InlineData(typeof(DataFileNd4V33x), 65529, 97776, 3000)] // both of V3.3x's versions
         [InlineData(typeof(DataFileNd4V33x), 65527, 100000, 3028)]
         [InlineData(typeof(DataFileNd4V33x), 65528, 100000, 3026)]
         [InlineData(typeof(DataFileNd4V41x), 65527, 97776, 3000)]
