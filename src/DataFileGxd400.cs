@@ -25,12 +25,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
             // Returns 3030 without touching the file or the device property; a derived class has
             // to override this to do any loading.
-            return (3030);
+            return ((int)eErrDetails.ErrNotSupport);
         }
         		
         protected virtual int SaveBin(SADeviceProperty deviceProperty, string strFileName)
         {
-            return (3030);
+            return ((int)eErrDetails.ErrNotSupport);
         }
 
         // ===========================================================================

@@ -15,8 +15,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         protected override int SaveBin(SADeviceProperty deviceProperty, string strFileName)
         {
             // Saving is a no-op that always reports 3000 and writes nothing.
-            int iRet = 3000;
-            return iRet;
+            return ((int)eErrDetails.OK);
         }
 
         // =========================================
@@ -28,18 +27,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // call.
             if (*(ushort*)((byte*)pFileBuf + sizeof(ushort) * 3) != 0xfc01)
             {
-                return (3028);
+                return ((int)eErrDetails.ErrCheckVersion);
             }
 
             // Taille des données
             if (113512 == dwFileLen)
             {
                 // Only a file of exactly 113512 bytes passes, once the marker has matched.
-                return (3000);
+                return ((int)eErrDetails.OK);
             }
             else
             {
-                return (3026);
+                return ((int)eErrDetails.ErrFileSize);
             }
         }
 
@@ -48,9 +47,9 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // Only a length of 4 is accepted; any other value gives 3026.
             if (4 == len)
             {
-                return (3000);
+                return ((int)eErrDetails.OK);
             }
-            return (3026);
+            return ((int)eErrDetails.ErrFileSize);
         }
 
         // ===========================================================================

@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 && (fileVersion != (ushort)fNumber.SetupVersion2)
                 && (fileVersion != (ushort)fNumber.SetupVersion3))
             {
-                return 3028;//ERR_FILE_NOT_DISP_VER  
+                return (int)eErrDetails.ErrCheckVersion;//ERR_FILE_NOT_DISP_VER  
             }
             return Const.NC_OK;
         }

@@ -33,7 +33,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 && (fileVersion != 65532)
                 && (Const.NC_OK != base.CheckVerBin(fileVersion)))
             {
-                return 3028;//ERR_FILE_NOT_DISP_VER  
+                return (int)eErrDetails.ErrCheckVersion;//ERR_FILE_NOT_DISP_VER  
             }
             return Const.NC_OK;
         }
@@ -44,7 +44,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 && (len != 93820) 
                 && (Const.NC_OK != base.CheckSizeBin(len)))
             {
-                return 3026;//ERR_FILE_NOT_CORRECT_SIZE 
+                return (int)eErrDetails.ErrFileSize;//ERR_FILE_NOT_CORRECT_SIZE 
             }
             return Const.NC_OK;
         }

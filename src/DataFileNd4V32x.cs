@@ -32,7 +32,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             if (fileVersion != 65530
                 && (Const.NC_OK != base.CheckVerBin(fileVersion)))
             {
-                return 3028;//ERR_FILE_NOT_DISP_VER  
+                return (int)eErrDetails.ErrCheckVersion;//ERR_FILE_NOT_DISP_VER  
             }
             return Const.NC_OK;
 
@@ -44,7 +44,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // Sizes chain the same way: 96424 here, or any size an earlier generation allows.
             if (len != 96424 && (Const.NC_OK != base.CheckSizeBin(len)))
             {
-                return 3026;//ERR_FILE_NOT_CORRECT_SIZE 
+                return (int)eErrDetails.ErrFileSize;//ERR_FILE_NOT_CORRECT_SIZE 
             }
             return Const.NC_OK;
         }

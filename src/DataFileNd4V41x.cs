@@ -30,7 +30,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 			if (fileVersion != 65527
 				&& (Const.NC_OK != base.CheckVerBin(fileVersion)))
 			{
-				return 3028;//ERR_FILE_NOT_DISP_VER  
+				return (int)eErrDetails.ErrCheckVersion;//ERR_FILE_NOT_DISP_VER  
 			}
 			return Const.NC_OK;
 
@@ -43,7 +43,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 			// parent.
 			if (len != 97776 && (Const.NC_OK != base.CheckSizeBin(len)))
 			{
-				return 3026;//ERR_FILE_NOT_CORRECT_SIZE 
+				return (int)eErrDetails.ErrFileSize;//ERR_FILE_NOT_CORRECT_SIZE 
 			}
 			return Const.NC_OK;
 		}
