@@ -2,6 +2,8 @@ using Lorvolin.Bus.AdminConsole.AcFileIO;
 using System;
 using AcCommon;
 
+using fNumber = Lorvolin.Bus.AdminConsole.AcFileIO.DataFileCtrlNd4V31x.FileFixedNum;
+
 namespace Lorvolin.Bus.AdminConsole.AcFileIO
 {
     public class DataFileNd4V31x : DataFileNd4V30x
@@ -29,8 +31,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         }
         protected override int CheckVerBin(ushort fileVersion)
         {
-            if ((fileVersion != 65531)
-                && (fileVersion != 65532)
+            if ((fileVersion != (ushort)fNumber.SetupVersion4)
+                && (fileVersion != (ushort)fNumber.SetupVersion3)
                 && (Const.NC_OK != base.CheckVerBin(fileVersion)))
             {
                 return (int)eErrDetails.ErrCheckVersion;//ERR_FILE_NOT_DISP_VER  
@@ -51,7 +53,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
         protected override uint GetSoftwareVersion()
         {
-            return 0x33303030;
+            return (uint)fNumber.SoftwareVersion;
         }
     }
 }

@@ -2,6 +2,8 @@ using Lorvolin.Bus.AdminConsole.AcFileIO;
 using System;
 using AcCommon;
 
+using fNumber = Lorvolin.Bus.AdminConsole.AcFileIO.DataFileCtrlNd4V32x.FileFixedNum;
+
 namespace Lorvolin.Bus.AdminConsole.AcFileIO
 {
     public class DataFileNd4V32x : DataFileNd4V31x
@@ -29,7 +31,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         /// </summary>
         protected override int CheckVerBin(ushort fileVersion)
         {
-            if (fileVersion != 65530
+            if (fileVersion != (ushort)fNumber.SetupVersion5
                 && (Const.NC_OK != base.CheckVerBin(fileVersion)))
             {
                 return (int)eErrDetails.ErrCheckVersion;//ERR_FILE_NOT_DISP_VER  
@@ -52,7 +54,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         protected override uint GetSoftwareVersion()
         {
             // Unchanged from the parent; every generation reports this code.
-            return 0x33303030;
+            return (uint)fNumber.SoftwareVersion;
         }
     }
 }

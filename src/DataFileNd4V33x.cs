@@ -2,6 +2,8 @@ using Lorvolin.Bus.AdminConsole.AcFileIO;
 using System;
 using AcCommon;
 
+using fNumber = Lorvolin.Bus.AdminConsole.AcFileIO.DataFileCtrlNd4V33x.FileFixedNum;
+
 namespace Lorvolin.Bus.AdminConsole.AcFileIO
 {
 	public class DataFileNd4V33x : DataFileNd4V32x
@@ -29,8 +31,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		/// </summary>
 		protected override int CheckVerBin(ushort fileVersion)
 		{
-			if (fileVersion != 65528
-				&& fileVersion != 65529
+			if (fileVersion != (ushort)fNumber.SetupVersion7
+				&& fileVersion != (ushort)fNumber.SetupVersion6
 				&& (Const.NC_OK != base.CheckVerBin(fileVersion)))
 			{
 				return (int)eErrDetails.ErrCheckVersion;//ERR_FILE_NOT_DISP_VER  
@@ -52,7 +54,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 		protected override uint GetSoftwareVersion()
 		{
-			return 0x33303030;
+			return (uint)fNumber.SoftwareVersion;
 		}
     }
 }

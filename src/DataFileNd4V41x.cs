@@ -2,6 +2,8 @@ using Lorvolin.Bus.AdminConsole.AcFileIO;
 using System;
 using AcCommon;
 
+using fNumber = Lorvolin.Bus.AdminConsole.AcFileIO.DataFileCtrlNd4V41x.FileFixedNum;
+
 namespace Lorvolin.Bus.AdminConsole.AcFileIO
 {
 	public class DataFileNd4V41x : DataFileNd4V33x
@@ -27,7 +29,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		/// </summary>
 		protected override int CheckVerBin(ushort fileVersion)
 		{
-			if (fileVersion != 65527
+			if (fileVersion != (ushort)fNumber.SetupVersion8
 				&& (Const.NC_OK != base.CheckVerBin(fileVersion)))
 			{
 				return (int)eErrDetails.ErrCheckVersion;//ERR_FILE_NOT_DISP_VER  
@@ -53,7 +55,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		/// </summary>
 		protected override uint GetSoftwareVersion()
 		{
-			return 0x33303030;
+			return (uint)fNumber.SoftwareVersion;
 		}
 	}
 }

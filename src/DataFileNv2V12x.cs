@@ -1,3 +1,5 @@
+using fNumber = Lorvolin.Bus.AdminConsole.AcFileIO.DataFileCtrlNv2V12.FileFixedNum;
+
 namespace Lorvolin.Bus.AdminConsole.AcFileIO {
     public class DataFileNv2V12x : DataFileNv2V10x {
 
@@ -32,8 +34,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO {
         /// </summary>
         protected override int CheckVerBin(ushort fileVersion) {
             switch (fileVersion) {
-            case 65533:
-            case 65534:
+            case (ushort)fNumber.SetupVersion:
+            case (ushort)DataFileCtrlNv2V10.FileFixedNum.SetupVersion:
                 return (int)eErrDetails.OK;
             }
             return (int)eErrDetails.ErrCheckVersion;

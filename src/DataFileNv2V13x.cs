@@ -1,3 +1,5 @@
+using fNumber = Lorvolin.Bus.AdminConsole.AcFileIO.DataFileCtrlNv2V13.FileFixedNum;
+
 namespace Lorvolin.Bus.AdminConsole.AcFileIO {
     public class DataFileNv2V13x : DataFileNv2V12x {
 
@@ -30,7 +32,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO {
         protected override int CheckVerBin(ushort fileVersion) {
             // Any value other than 65532 is handed to the V12x rule, so the older versions keep
             // passing.
-            if (fileVersion != 65532 && (int)eErrDetails.OK != base.CheckVerBin(fileVersion)) {
+            if (fileVersion != (ushort)fNumber.SetupVersion && (int)eErrDetails.OK != base.CheckVerBin(fileVersion)) {
                 return (int)eErrDetails.ErrCheckVersion;
             }
             return (int)eErrDetails.OK;

@@ -1,3 +1,5 @@
+using fNumber = Lorvolin.Bus.AdminConsole.AcFileIO.DataFileCtrlNv2V15.FileFixedNum;
+
 namespace Lorvolin.Bus.AdminConsole.AcFileIO {
     /// <summary>
     /// The version set grows by one at each level: 65531 is added here and the 65532 to 65534 range
@@ -32,7 +34,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO {
         /// </summary>
         protected override int CheckVerBin(ushort fileVersion) {
             // Only when the value is not 65531 does the inherited chain decide.
-            if (fileVersion != 65531 && (int)eErrDetails.OK != base.CheckVerBin(fileVersion)) {
+            if (fileVersion != (ushort)fNumber.SetupVersion && (int)eErrDetails.OK != base.CheckVerBin(fileVersion)) {
                 return (int)eErrDetails.ErrCheckVersion;
             }
             return (int)eErrDetails.OK;

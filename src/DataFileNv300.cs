@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 
+using fNumber = Lorvolin.Bus.AdminConsole.AcFileIO.DataFileCtrlNv3V11.FileFixedNum;
+
 namespace Lorvolin.Bus.AdminConsole.AcFileIO
 {
     /// <summary>
@@ -126,13 +128,13 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             uint ret = 65535;
 
             if (103268 == len) {
-                ret = 65533;
+                ret = (uint)fNumber.SetupVersion2;
             }
             else if (103300 == len) {
-                ret = 65533;
+                ret = (uint)fNumber.SetupVersion2;
             }
             else if (103256 == len) {
-                ret = 65534;
+                ret = (uint)fNumber.SetupVersion;
             }
             return ret;
         }
