@@ -25,12 +25,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // Reads the 16-bit word at byte offset 6, which is the fourth ushort, in native
             // (little-endian) order. The file must therefore be at least 8 bytes long before this
             // call.
-            if (*(ushort*)((byte*)pFileBuf + sizeof(ushort) * 3) != 0xfc01)
+            if (*(ushort*)(pFileBuf + sizeof(ushort) * 3) != 0xfc01)
             {
                 return ((int)eErrDetails.ErrCheckVersion);
             }
 
-            // Taille des données
+            // Data size
             if (113512 == dwFileLen)
             {
                 // Only a file of exactly 113512 bytes passes, once the marker has matched.

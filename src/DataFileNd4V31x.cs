@@ -13,10 +13,10 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         {
             int ret = Const.NC_OK;
             // The word is read before any length check, so the buffer must hold at least 6 bytes.
-            ushort wTmp = *(ushort*)(pFileBuf + 4);
+            ushort fileVersion = *(ushort*)(pFileBuf + 4);
             // This swaps the two bytes: stored bytes 0x12, 0x34 read as 0x3412 and are checked as
             // 0x1234.
-            ret = this.CheckVerBin(Convert.ToUInt16(((UInt16)((wTmp << 8) & 0xFF00)) | (wTmp >> 8)));
+            ret = this.CheckVerBin(Convert.ToUInt16(((fileVersion << 8) & 0xFF00) | (fileVersion >> 8)));
             if (Const.NC_OK != ret)
             {
                 return ret;

@@ -11,8 +11,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         protected unsafe override int ValidSetupFileBin(byte* pFileBuf, int dwFileLen)
         {
             int ret = Const.NC_OK;
-            ushort wTmp = *(ushort*)(pFileBuf + 4);
-            ret = this.CheckVerBin(Convert.ToUInt16(((UInt16)((wTmp << 8) & 0xFF00)) | (wTmp >> 8)));
+            ushort fileVersion = *(ushort*)(pFileBuf + 4);
+            ret = this.CheckVerBin(Convert.ToUInt16(((fileVersion << 8) & 0xFF00) | (fileVersion >> 8)));
             if (Const.NC_OK != ret)
             {
                 return ret;

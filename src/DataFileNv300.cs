@@ -65,7 +65,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     }
 
                     // 足しこむ
-                    ulTmp = SETUP_getCksumBad((void *)(dataPtr+ulOfs), ulNByte) + ulTmp;
+                    ulTmp = SETUP_getCksumBad(dataPtr+ulOfs, ulNByte) + ulTmp;
 
                     uiDataSize -= ulNByte;
                     ulOfs = ulNByte + ulOfs;
@@ -106,12 +106,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 do {
                     tmp = ofs * 2;
                     // 16-bit words are read in machine byte order.
-                    h2 = (uint)*(ushort *)(tmp + ptr) + h2;
+                    h2 = *(ushort *)(tmp + ptr) + h2;
                     ++ofs;
                 } while (ofs < n32);
             }
             // A trailing odd byte is added as a low byte.
-            if (0 != (nbytes & 1))	h2 = (uint)*(byte *)(ptr + nbytes - 1) + h2;
+            if (0 != (nbytes & 1))	h2 = *(ptr + nbytes - 1) + h2;
 
             tmp = h2;
             tmp = (tmp >> 16) + (tmp & 0xFFFF);
